@@ -1,0 +1,63 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+// NorsarioManager を通すテストは Application.StartupPath を共有するので並列に走らせない
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Norsario.Tests
+{
+    /// <summary>
+    /// Application.StartupPath に作った Database, Save, Sounds, trace.log をテストの後に消す。
+    /// </summary>
+    public abstract class StartupPathTest : IDisposable
+    {
+        private static readonly string[] Entries = { "Database", "Save", "Sounds", "trace.log" };
+
+        private readonly string[] made;
+
+        protected StartupPathTest()
+        {
+            made = Entries.Where(m => !Directory.Exists(StartupFile(m)) && !File.Exists(StartupFile(m))).ToArray();
+        }
+
+        protected static string StartupFile(string path)
+        {
+            return Path.Combine(Application.StartupPath, path);
+        }
+
+        /// <summary>
+        /// 指定した時間だけメッセージを処理する。
+        /// </summary>
+        protected static void Pump(int milliseconds)
+        {
+            var watch = Stopwatch.StartNew();
+            do
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            while (watch.ElapsedMilliseconds < milliseconds);
+        }
+
+        protected static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        public virtual void Dispose()
+        {
+            foreach (var path in made.Select(StartupFile))
+            {
+                if (Directory.Exists(path))
+                {
+                    Directory.Delete(path, true);
+                }
+                File.Delete(path);
+            }
+        }
+    }
+}
