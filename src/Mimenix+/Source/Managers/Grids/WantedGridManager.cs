@@ -463,7 +463,7 @@ namespace Norsario.Managers.Grids
                     return Color.Blue;
                 }
             }
-            return Color.Empty;
+            return GridView.DefaultCellStyle.ForeColor;
         }
 
         /// <summary>
