@@ -49,6 +49,8 @@ namespace Norsario.Forms
 
             this.versionInfoToolStripMenuItem.Click += (sender, e) => this.ShowVersionWindow();
             this.settingToolStripMenuItem.Click += (sender, e) => this.ShowSettingWindow();
+            this.startWantedTimerToolStripMenuItem.Click += (sender, e) => this.WantedGrid.StartTimer();
+            this.stopWantedTimerToolStripMenuItem.Click += (sender, e) => this.WantedGrid.StopTimer();
 
             this.clearPastKillDateTimeToolStripMenuItem.Click += (sender, e) =>
             {
