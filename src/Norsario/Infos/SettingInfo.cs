@@ -26,6 +26,9 @@ namespace Norsario.Infos
   {
     public int UpdateInterval { get; set; }
 
+    //--- 賞金首情報を取得するwikiのURL ---
+    public string WikiUrl { get; set; }
+
     public WantedGridSettingInfo Grid { get; set; }
 
     public SoundSettingInfo Sound { get; set; }
@@ -34,6 +37,7 @@ namespace Norsario.Infos
     {
 
       this.UpdateInterval = 1000;
+      this.WikiUrl = "http://wikiwiki.jp/metalsaga/";
       this.Grid = new WantedGridSettingInfo();
       this.Sound = new SoundSettingInfo();
     }

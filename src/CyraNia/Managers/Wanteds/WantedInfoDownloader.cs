@@ -97,7 +97,7 @@ namespace Norsario.Managers.Wanteds
 				Generating(this, e);
 			}
 
-			WikiClient = new WikiClientManager("http://wikiwiki.jp/metalsaga/");
+			WikiClient = new WikiClientManager(WantedManager.Setting.WikiUrl);
 		}
 
 		/// <summary>
