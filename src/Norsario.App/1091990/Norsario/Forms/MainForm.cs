@@ -367,11 +367,11 @@ namespace Norsario.Forms
                 };
                 executor.Completed += (a, b) =>
                 {
-                    this.toolStripStatusLabel.Text = "最新データを取得しました。";
                     this.toolStripProgressBar.Visible = false;
                     this.wantedGridView.Enabled = true;
                     this.updateWantedInfosToolStripMenuItem.Enabled = true;
                     this.WantedGrid.StartTimer();
+                    this.toolStripStatusLabel.Text = "最新データを取得しました。";
                 };
                 this.MultiThreadManager.Execute(executor);
             }
