@@ -31,16 +31,6 @@ namespace Norsario.Tests
             base.Dispose();
         }
 
-        private ToolStripMenuItem MenuItem(string name)
-        {
-            var items = Find<MenuStrip>(form, "menuStrip").Items.OfType<ToolStripMenuItem>().ToList();
-            for (var i = 0; i < items.Count; i++)
-            {
-                items.AddRange(items[i].DropDownItems.OfType<ToolStripMenuItem>());
-            }
-            return items.Single(m => m.Name == name);
-        }
-
         [Fact]
         public void StartBindsBothGridsAndClosingSavesTheWindow()
         {
@@ -148,7 +138,7 @@ namespace Norsario.Tests
                     }
                 };
                 timer.Start();
-                MenuItem(menuItem).PerformClick();
+                MenuItem(form, menuItem).PerformClick();
             }
         }
 

@@ -48,6 +48,16 @@ namespace Norsario.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        protected static ToolStripMenuItem MenuItem(Form form, string name)
+        {
+            var items = Find<MenuStrip>(form, "menuStrip").Items.OfType<ToolStripMenuItem>().ToList();
+            for (var i = 0; i < items.Count; i++)
+            {
+                items.AddRange(items[i].DropDownItems.OfType<ToolStripMenuItem>());
+            }
+            return items.Single(m => m.Name == name);
+        }
+
         public virtual void Dispose()
         {
             foreach (var path in made.Select(StartupFile))

@@ -224,16 +224,14 @@ namespace Norsario.Tests
             using (var main = new MainForm())
             {
                 main.Show();
-                var menu = Find<MenuStrip>(main, "menuStrip");
-                var timerMenu = (ToolStripMenuItem)menu.Items.Cast<ToolStripMenuItem>().Single(m => m.Name == "toolsToolStripMenuItem").DropDownItems[0];
                 var label = Find<StatusStrip>(main, "statusStrip").Items[0];
 
-                timerMenu.DropDownItems["stopWantedTimerToolStripMenuItem"].PerformClick();
+                MenuItem(main, "stopWantedTimerToolStripMenuItem").PerformClick();
                 label.Text = "停止";
                 Pump(1500);
                 Assert.Equal("停止", label.Text);
 
-                timerMenu.DropDownItems["startWantedTimerToolStripMenuItem"].PerformClick();
+                MenuItem(main, "startWantedTimerToolStripMenuItem").PerformClick();
                 Pump(1500);
                 Assert.StartsWith(DateTime.Now.ToString("yyyy年"), label.Text);
                 main.Close();
