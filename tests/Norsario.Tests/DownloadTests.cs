@@ -183,9 +183,7 @@ namespace Norsario.Tests
         [Fact]
         public void MissingPageOrSilentWikiFailsAndKeepsTheData()
         {
-            var path = StartupFile("Database/Wanted/賞金首.xml");
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            new InfoManager<List<WantedInfo>>(path) { Info = new List<WantedInfo> { new WantedInfo { ID = "1", Name = "前のデータ" } } }.Save();
+            Store("賞金首.xml", new WantedInfo { ID = "1", Name = "前のデータ" });
 
             Assert.False(new WantedInfoDownloader(manager.Wanted).Execute());
             Assert.Contains("WantedInfoDownloader.OnGenerate", File.ReadAllText(StartupFile("trace.log")));

@@ -1,7 +1,5 @@
-using System;
 using System.Diagnostics;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -121,31 +119,10 @@ namespace Norsario.Tests
             Assert.Equal(5, Find<NumericUpDown>(form, "lvText").Value);
         }
 
-        /// <summary>
-        /// メニューから開いたダイアログを action で操作する。
-        /// </summary>
-        private void ShowDialog<T>(string menuItem, Action<T> action) where T : Form
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    var dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        action(dialog);
-                    }
-                };
-                timer.Start();
-                MenuItem(form, menuItem).PerformClick();
-            }
-        }
-
         [Fact]
         public void VersionDialogShowsTheVersionAndTheImage()
         {
-            ShowDialog<VersionForm>("versionInfoToolStripMenuItem", dialog =>
+            OnDialog<VersionForm>(() => MenuItem(form, "versionInfoToolStripMenuItem").PerformClick(), dialog =>
             {
                 Assert.Equal("支援ツール＋ Version " + typeof(MainForm).Assembly.GetName().Version, Find<Label>(dialog, "versionLabel").Text);
                 Assert.Equal(new Size(128, 128), Find<PictureBox>(dialog, "charactorImage").Image.Size);
@@ -157,7 +134,7 @@ namespace Norsario.Tests
         [Fact]
         public void SettingsDialogSavesAndRefreshesTheBountyGrid()
         {
-            ShowDialog<SettingForm>("settingToolStripMenuItem", dialog =>
+            OnDialog<SettingForm>(() => MenuItem(form, "settingToolStripMenuItem").PerformClick(), dialog =>
             {
                 Find<NumericUpDown>(dialog, "fontSizeText").Value = 12;
                 Find<NumericUpDown>(dialog, "rowHeightText").Value = 30;

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Norsario.Infos;
+using Norsario.Managers;
 using Xunit;
 
 // NorsarioManager を通すテストは Application.StartupPath を共有するので並列に走らせない
@@ -56,6 +59,37 @@ namespace Norsario.Tests
                 items.AddRange(items[i].DropDownItems.OfType<ToolStripMenuItem>());
             }
             return items.Single(m => m.Name == name);
+        }
+
+        /// <summary>
+        /// open が開いたモーダルダイアログを action で操作する。
+        /// </summary>
+        protected static void OnDialog<T>(Action open, Action<T> action) where T : Form
+        {
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    var dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        action(dialog);
+                    }
+                };
+                timer.Start();
+                open();
+            }
+        }
+
+        /// <summary>
+        /// 賞金首情報を Database/Wanted 以下のファイルに書く。
+        /// </summary>
+        protected static void Store(string file, params WantedInfo[] infos)
+        {
+            var path = StartupFile(Path.Combine("Database/Wanted", file));
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            new InfoManager<List<WantedInfo>>(path) { Info = infos.ToList() }.Save();
         }
 
         public virtual void Dispose()

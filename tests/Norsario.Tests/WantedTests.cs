@@ -70,13 +70,6 @@ namespace Norsario.Tests
             return info;
         }
 
-        private static void Store(string file, params WantedInfo[] infos)
-        {
-            var path = StartupFile(Path.Combine("Database/Wanted", file));
-            Directory.CreateDirectory(Path.GetDirectoryName(path));
-            new InfoManager<List<WantedInfo>>(path) { Info = infos.ToList() }.Save();
-        }
-
         private WantedGridManager StartGrid(NorsarioManager manager)
         {
             var wantedGrid = new WantedGridManager(manager, grid, status);
@@ -146,22 +139,12 @@ namespace Norsario.Tests
             manager.Wanted.Update(manager.Wanted.GetWantedInfo("1", "通常"), killed);
             var shown = DateTime.MinValue;
 
-            using (var timer = new Timer { Interval = 100 })
+            OnDialog<DateTimeEditForm>(() => grid.DoubleClickCell("ProbationTime", 0), dialog =>
             {
-                timer.Tick += (sender, e) =>
-                {
-                    var dialog = Application.OpenForms.OfType<DateTimeEditForm>().FirstOrDefault();
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        shown = dialog.GetDateTime();
-                        dialog.SetDateTime(killed.AddMinutes(30));
-                        Find<Button>(dialog, "updateButton").PerformClick();
-                    }
-                };
-                timer.Start();
-                grid.DoubleClickCell("ProbationTime", 0);
-            }
+                shown = dialog.GetDateTime();
+                dialog.SetDateTime(killed.AddMinutes(30));
+                Find<Button>(dialog, "updateButton").PerformClick();
+            });
 
             Assert.Equal(killed, shown);
             Assert.Equal("2026/01/02 03:34:05", manager.Wanted.GetSubjugationDateTime(manager.Wanted.GetWantedInfo("1", "通常")));
