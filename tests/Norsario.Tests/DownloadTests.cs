@@ -181,17 +181,18 @@ namespace Norsario.Tests
         }
 
         [Fact]
-        public void MissingPageOrSilentWikiFailsAndKeepsTheData()
+        public void MissingPageOrSilentWikiKeepsTheDataAndTheOtherPagesAreFetched()
         {
             Store("賞金首.xml", new WantedInfo { ID = "1", Name = "前のデータ" });
+            StorePage("Tools/Wanted/Events", "**冬祭り\n|E1|雪|スノーマン|100|雪玉|||||雪原|A|600|" + Days + "\n");
 
-            Assert.False(new WantedInfoDownloader(manager.Wanted).Execute());
-            Assert.Contains("WantedInfoDownloader.OnGenerate", File.ReadAllText(StartupFile("trace.log")));
+            Assert.True(new WantedInfoDownloader(manager.Wanted).Execute());
+            Assert.Equal("スノーマン", Saved("Events/冬祭り.xml").Single().Name);
+            Assert.False(File.Exists(StartupFile("trace.log")));
 
             wiki.Kill();
             wiki.WaitForExit();
-            File.Delete(StartupFile("trace.log"));
-            Assert.False(new WantedInfoDownloader(manager.Wanted).Execute());
+            new WantedInfoDownloader(manager.Wanted).Execute();
             Assert.Contains("WikiClientManager.GetHtml", File.ReadAllText(StartupFile("trace.log")));
 
             Assert.Equal("前のデータ", Saved("賞金首.xml").Single().Name);

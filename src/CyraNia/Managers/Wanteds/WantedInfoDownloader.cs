@@ -239,7 +239,7 @@ namespace Norsario.Managers.Wanteds
 			// editページから賞金首情報を取得
 			WikiEditInfo info = manager.GetEditInfo(url);
 			if(info == null || string.IsNullOrEmpty(info.Msg))
-				return null;
+				return new Dictionary<string, List<WantedInfo>>();
 
 			var values = info.Msg.Split(new string[] { "\r\n", "\r", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 			var dic = new Dictionary<string, List<WantedInfo>>();
