@@ -15,6 +15,11 @@ namespace Norsario.Threading
 
     private MultiThreadExecutor RunningExecutor;
 
+    /// <summary>
+    /// スレッドがループを抜け、新しい処理を取り出さないかどうか
+    /// </summary>
+    private bool IsLeaving;
+
     public int Count
     {
       get
@@ -102,12 +107,16 @@ namespace Norsario.Threading
     /// </summary>
     public void Run()
     {
-      if ((this.Thread == null) || (this.Thread.IsAlive == false))
+      lock (this._lock)
       {
-        this.Thread = new Thread(this.Threading);
-        this.Thread.IsBackground = true;
-        this.Thread.Name = this.GetType().FullName;
-        this.Thread.Start();
+        if ((this.Thread == null) || (this.Thread.IsAlive == false) || this.IsLeaving)
+        {
+          this.IsLeaving = false;
+          this.Thread = new Thread(this.Threading);
+          this.Thread.IsBackground = true;
+          this.Thread.Name = this.GetType().FullName;
+          this.Thread.Start();
+        }
       }
     }
 
@@ -153,6 +162,16 @@ namespace Norsario.Threading
       this.OnClompleted(e);
       this.Cancel = false;
       this.RunningExecutor = null;
+
+      // ループを抜けた後に積まれた処理は新しいスレッドで実行する
+      lock (this._lock)
+      {
+        this.IsLeaving = true;
+        if (this.Executors.Count > 0)
+        {
+          this.Run();
+        }
+      }
     }
 
   }

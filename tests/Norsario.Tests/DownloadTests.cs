@@ -199,6 +199,27 @@ namespace Norsario.Tests
         }
 
         [Fact]
+        public void DownloadQueuedWhileTheLastOneCompletesStillRuns()
+        {
+            var nextCompleted = new System.Threading.ManualResetEvent(false);
+            using (var threads = new MultiThreadExecuteManager())
+            {
+                EventHandler queueNext = null;
+                queueNext = (sender, e) =>
+                {
+                    threads.Completed -= queueNext;
+                    var next = new MultiThreadExecutor(null, new WantedInfoDownloader(manager.Wanted));
+                    next.Completed += (a, b) => nextCompleted.Set();
+                    threads.Execute(next);
+                };
+                threads.Completed += queueNext;
+                threads.Execute(new MultiThreadExecutor(null, new WantedInfoDownloader(manager.Wanted)));
+
+                Assert.True(nextCompleted.WaitOne(10000));
+            }
+        }
+
+        [Fact]
         public void InterruptionSignalsTheRunningDownloadAndCancelsTheNext()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
