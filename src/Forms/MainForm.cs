@@ -86,15 +86,15 @@ namespace Norsario.Forms
 
             this.copyGrowthInfoClipboard.Click += (sender, e) =>
             {
-                var clipboradString = "";
-                clipboradString += string.Format("Lv:{0} {1}\r\n", this.lvText.Text, this.classComboBox.Text);
-                clipboradString += string.Format(" HP :{0,3}  <{1}> {2,4} {3}\r\n", this.hpText.Text, this.hpRateText.Text, this.hpDifferenceText.Text, this.hpDifferenceRateText.Text);
-                clipboradString += string.Format("白兵:{0,3}  <{1}> {2,4} {3}\r\n", this.meleeText.Text, this.meleeRateText.Text, this.meleeDifferenceText.Text, this.meleeDifferenceRateText.Text);
-                clipboradString += string.Format("運転:{0,3}  <{1}> {2,4} {3}\r\n", this.drivingText.Text, this.drivingRateText.Text, this.drivingDifferenceText.Text, this.drivingDifferenceRateText.Text);
-                clipboradString += string.Format("感知:{0,3}  <{1}> {2,4} {3}\r\n", this.perceptionText.Text, this.perceptionRateText.Text, this.perceptionDifferenceText.Text, this.perceptionDifferenceRateText.Text);
-                clipboradString += string.Format("幸運:{0,3}  <{1}> {2,4} {3}\r\n", this.luckText.Text, this.luckRateText.Text, this.luckDifferenceText.Text, this.luckDifferenceRateText.Text);
+                var clipboardString = "";
+                clipboardString += string.Format("Lv:{0} {1}\r\n", this.lvText.Text, this.classComboBox.Text);
+                clipboardString += string.Format(" HP :{0,3}  <{1}> {2,4} {3}\r\n", this.hpText.Text, this.hpRateText.Text, this.hpDifferenceText.Text, this.hpDifferenceRateText.Text);
+                clipboardString += string.Format("白兵:{0,3}  <{1}> {2,4} {3}\r\n", this.meleeText.Text, this.meleeRateText.Text, this.meleeDifferenceText.Text, this.meleeDifferenceRateText.Text);
+                clipboardString += string.Format("運転:{0,3}  <{1}> {2,4} {3}\r\n", this.drivingText.Text, this.drivingRateText.Text, this.drivingDifferenceText.Text, this.drivingDifferenceRateText.Text);
+                clipboardString += string.Format("感知:{0,3}  <{1}> {2,4} {3}\r\n", this.perceptionText.Text, this.perceptionRateText.Text, this.perceptionDifferenceText.Text, this.perceptionDifferenceRateText.Text);
+                clipboardString += string.Format("幸運:{0,3}  <{1}> {2,4} {3}\r\n", this.luckText.Text, this.luckRateText.Text, this.luckDifferenceText.Text, this.luckDifferenceRateText.Text);
 
-                Clipboard.SetDataObject(clipboradString, true);
+                Clipboard.SetDataObject(clipboardString, true);
             };
 
             this.classComboBox.SelectedIndexChanged += (sender, e) =>

@@ -51,7 +51,7 @@ namespace Norsario.Threading
     event ThreadEventHandler Ending;
 
     /// <summary>
-    /// Competedイベントハンドラのイベント定義です。
+    /// Completedイベントハンドラのイベント定義です。
     /// </summary>
     event ThreadEventHandler Completed;
   }

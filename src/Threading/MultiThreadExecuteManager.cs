@@ -51,7 +51,7 @@ namespace Norsario.Threading
         this.Starting(this, e);
       }
     }
-    protected void OnClompleted(EventArgs e)
+    protected void OnCompleted(EventArgs e)
     {
       if (this.Completed != null)
       {
@@ -159,7 +159,7 @@ namespace Norsario.Threading
         Thread.Sleep(Cycle);
       }
 
-      this.OnClompleted(e);
+      this.OnCompleted(e);
       this.Cancel = false;
       this.RunningExecutor = null;
 

@@ -16,12 +16,12 @@ namespace Norsario.Threading
     public event ThreadEventHandler Starting;
 
     /// <summary>
-    /// Competed イベントハンドラのイベント定義です。
+    /// Completed イベントハンドラのイベント定義です。
     /// </summary>
     public event ThreadEventHandler Completed;
 
     /// <summary>
-    /// ProgressChanded イベントハンドラのイベント定義です。
+    /// ProgressChanged イベントハンドラのイベント定義です。
     /// </summary>
     public event ProgressChangedEventHandler ProgressChanged;
 
@@ -90,7 +90,7 @@ namespace Norsario.Threading
 
       Generator.Completed += delegate(object sender, ThreadEventArgs e)
       {
-        OnClompleted(e);
+        OnCompleted(e);
       };
     }
 
@@ -170,9 +170,9 @@ namespace Norsario.Threading
     }
 
     /// <summary>
-    /// Competed イベントを発生させます。
+    /// Completed イベントを発生させます。
     /// </summary>
-    protected void OnClompleted(ThreadEventArgs e)
+    protected void OnCompleted(ThreadEventArgs e)
     {
       if (Completed != null)
       {

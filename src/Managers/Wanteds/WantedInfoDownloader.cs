@@ -298,7 +298,7 @@ namespace Norsario.Managers.Wanteds
 		}
 		#endregion
 		#endregion
-		#region publlic
+		#region public
 		public virtual void Dispose()
 		{
 			if(WikiClient != null)
