@@ -102,8 +102,7 @@ namespace Norsario.Forms
             this.luckText.Minimum = info.Default.Luck;
 
             // LVが0のときには計算できないので終了
-            var lv = this.lvText.Value;
-            if (lv == 0) return;
+            if (this.lvText.Value == 0) return;
 
             // 入力値情報の取得
             info.Lv = this.lvText.Value;

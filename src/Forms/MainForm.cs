@@ -285,8 +285,7 @@ namespace Norsario.Forms
             this.perceptionText.Minimum = info.Default.Perception;
             this.luckText.Minimum = info.Default.Luck;
 
-            var lv = this.lvText.Value;
-            if (lv == 0)
+            if (this.lvText.Value == 0)
             {
                 return;
             }

@@ -236,7 +236,7 @@ namespace Norsario.Infos
         /// <returns>変換した値を返す。</returns>
         protected decimal ToIncreaseRate(decimal lv, decimal value, decimal minValue)
         {
-            if (lv < (decimal)2)
+            if (lv < 2m)
             {
                 return value - minValue;
             }
@@ -253,7 +253,7 @@ namespace Norsario.Infos
         /// <returns>変換した値を返す。</returns>
         protected decimal ToDifference(decimal lv, decimal value, decimal minValue, decimal increase)
         {
-            if (lv < (decimal)2)
+            if (lv < 2m)
             {
                 return value - minValue;
             }
@@ -270,14 +270,14 @@ namespace Norsario.Infos
         /// <returns>変換した値を返す。</returns>
         protected decimal ToDifferenceRate(decimal lv, decimal value, decimal minValue, decimal increase)
         {
-            if (increase <= (decimal)0)
+            if (increase <= 0m)
             {
-                return (decimal)0;
+                return 0m;
             }
 
-            if (lv < (decimal)2)
+            if (lv < 2m)
             {
-                return (decimal)0;
+                return 0m;
             }
 
             return ((value - minValue) / (increase * (lv - 1m)) - 1m);

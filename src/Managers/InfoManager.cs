@@ -37,7 +37,7 @@ namespace Norsario.Managers
 			}
 			else
 			{
-				Info = default(T) == null ? new T() : default(T);
+				Info = new T();
             }
 		}
 

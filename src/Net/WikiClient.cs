@@ -7,7 +7,7 @@ namespace Norsario.Net
         protected override WebRequest GetWebRequest(System.Uri address)
         {
             WebRequest request = base.GetWebRequest(address);
-            if ((request != null) && (request is HttpWebRequest))
+            if (request is HttpWebRequest)
             {
                 ((HttpWebRequest)request).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             }

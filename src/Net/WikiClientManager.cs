@@ -149,8 +149,7 @@ namespace Norsario.Net
     {
       try
       {
-        var values = info.ToUpdateValues();
-        Web.UploadValues(BaseUrl, values);
+        Web.UploadValues(BaseUrl, info.ToUpdateValues());
       }
       catch (WebException e)
       {

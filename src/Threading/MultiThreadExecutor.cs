@@ -72,7 +72,7 @@ namespace Norsario.Threading
 
       Generator.Generate += delegate(object sender, ThreadEventArgs e)
       {
-        Progress += (int)(95 / (e.Count > 0 ? e.Count : 1));
+        Progress += 95 / (e.Count > 0 ? e.Count : 1);
         UpdateProgress();
       };
 

@@ -19,7 +19,7 @@ namespace Norsario.Utils
             if (String.IsNullOrEmpty(value)) return defaultValue;
 
             DateTime dateTime;
-            if (DateTime.TryParseExact(value, MimenixDefinition.DateTimeFormats.SubjugationDateTime, null, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite, out dateTime) == true)
+            if (DateTime.TryParseExact(value, MimenixDefinition.DateTimeFormats.SubjugationDateTime, null, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite, out dateTime))
             {
                 return dateTime;
             }
@@ -43,8 +43,7 @@ namespace Norsario.Utils
             DateTime killDatetimePlusRepopInterval = TimerUtils.ToDateTime(killDateTime, baseDateTime).Add(repopInterval);
             if (killDatetimePlusRepopInterval.CompareTo(baseDateTime) < 0) return TimeSpan.Zero;
 
-            TimeSpan ret = TimeSpan.FromSeconds((int)killDatetimePlusRepopInterval.Subtract(baseDateTime).TotalSeconds);
-            return ret;
+            return TimeSpan.FromSeconds((int)killDatetimePlusRepopInterval.Subtract(baseDateTime).TotalSeconds);
         }
     }
 }

@@ -161,8 +161,7 @@ namespace Norsario.Managers.Grids
                 //討伐ボタンの処理
                 if (GridView.Columns[e.ColumnIndex].Name == MimenixDefinition.WantedColumns.Subjugation.Key)
                 {
-                    var dt = DateTime.Now;
-                    UpdateSubjugationDateTime(e.RowIndex, dt);
+                    UpdateSubjugationDateTime(e.RowIndex, DateTime.Now);
                 }
             };
 

@@ -355,7 +355,7 @@ namespace Norsario.Managers.Wanteds
             {
                 if (string.IsNullOrEmpty(emergeInfo.HabitatRank))
                 {
-                    value += string.Format("\n　{0}", emergeInfo.HabitatName, emergeInfo.HabitatRank);
+                    value += string.Format("\n　{0}", emergeInfo.HabitatName);
                 }
                 else
                 {
@@ -412,7 +412,7 @@ namespace Norsario.Managers.Wanteds
                     money = dateTime.ToString(MimenixDefinition.DateTimeFormats.SubjugationDateTime);
 
                     DateTime wanted = dateTime.Add(info.RepopInterval);
-                    if (dateTime.Add(info.RepopInterval).CompareTo(baseDateTime) <= 0)
+                    if (wanted.CompareTo(baseDateTime) <= 0)
                     {
                         time = MimenixDefinition.Labels.WantedNow;
                     }
@@ -443,7 +443,7 @@ namespace Norsario.Managers.Wanteds
             if (DateTime.TryParseExact(subjugationInfo.DateTime, MimenixDefinition.DateTimeFormats.SubjugationDateTime, null, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite, out dateTime))
             {
                 DateTime wanted = dateTime.Add(info.RepopInterval);
-                if (dateTime.Add(info.RepopInterval).CompareTo(baseDateTime) <= 0)
+                if (wanted.CompareTo(baseDateTime) <= 0)
                 {
                     return MimenixDefinition.Labels.WantedNow;
                 }
