@@ -29,7 +29,7 @@ namespace Norsario.Infos
     public string ID { get; set; }
 
     /// <summary>
-    /// 名前を取得または設定します。
+    /// 称号を取得または設定します。
     /// </summary>
     public string Title { get; set; }
 

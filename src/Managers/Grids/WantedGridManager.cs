@@ -46,7 +46,7 @@ namespace Norsario.Managers.Grids
         /// クラスの新しいインスタンスを初期化します
         /// </summary>
         /// <param name="manager">本家マネージャ</param>
-        /// <param name="gridView">レシピグリッド</param>
+        /// <param name="gridView">手配グリッド</param>
         /// <param name="status">ステータスラベル</param>
         public WantedGridManager(NorsarioManager manager, DataGridView gridView, ToolStripItem status)
         {

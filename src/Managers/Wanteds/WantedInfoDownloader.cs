@@ -41,7 +41,7 @@ namespace Norsario.Managers.Wanteds
 			set;
 		}
 
-		private WikiClientManager WikiClient
+		private WikiClientManager WikiClientManager
 		{
 			get;
 			set;
@@ -97,7 +97,7 @@ namespace Norsario.Managers.Wanteds
 				Generating(this, e);
 			}
 
-			WikiClient = new WikiClientManager(WantedManager.Setting.WikiUrl);
+			WikiClientManager = new WikiClientManager(WantedManager.Setting.WikiUrl);
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ namespace Norsario.Managers.Wanteds
 				Generate(this, e);
 			}
 
-			var lists = LoadWiki(WikiClient, "Tools/Wanted");
+			var lists = LoadWiki(WikiClientManager, "Tools/Wanted");
 			foreach(var list in lists)
 			{
 				// 保存
@@ -186,7 +186,7 @@ namespace Norsario.Managers.Wanteds
 				manager.Save();
 			}
 
-			lists = LoadWiki(WikiClient, "Tools/Wanted/Events");
+			lists = LoadWiki(WikiClientManager, "Tools/Wanted/Events");
 			foreach(var list in lists)
 			{
 				// 保存
@@ -204,7 +204,7 @@ namespace Norsario.Managers.Wanteds
 				manager.Save();
 			}
 
-			lists = LoadWiki(WikiClient, "Tools/Wanted/Daily");
+			lists = LoadWiki(WikiClientManager, "Tools/Wanted/Daily");
 			foreach(var list in lists)
 			{
 				// 保存
@@ -301,9 +301,9 @@ namespace Norsario.Managers.Wanteds
 		#region public
 		public virtual void Dispose()
 		{
-			if(WikiClient != null)
+			if(WikiClientManager != null)
 			{
-				WikiClient.Dispose();
+				WikiClientManager.Dispose();
 			}
 		}
 

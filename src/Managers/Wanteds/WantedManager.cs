@@ -400,7 +400,7 @@ namespace Norsario.Managers.Wanteds
                 return string.Empty;
             }
 
-            string money = MimenixDefinition.Labels.NoKilled;
+            string killDateTime = MimenixDefinition.Labels.NoKilled;
             string time = MimenixDefinition.Labels.WantedNow;
 
             SubjugationInfo subjugationInfo = SubjugationInfoManager.GetInfo(info);
@@ -409,7 +409,7 @@ namespace Norsario.Managers.Wanteds
                 DateTime dateTime;
                 if (DateTime.TryParseExact(subjugationInfo.DateTime, MimenixDefinition.DateTimeFormats.SubjugationDateTime, null, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite, out dateTime))
                 {
-                    money = dateTime.ToString(MimenixDefinition.DateTimeFormats.SubjugationDateTime);
+                    killDateTime = dateTime.ToString(MimenixDefinition.DateTimeFormats.SubjugationDateTime);
 
                     DateTime wanted = dateTime.Add(info.RepopInterval);
                     if (wanted.CompareTo(baseDateTime) <= 0)
@@ -423,7 +423,7 @@ namespace Norsario.Managers.Wanteds
                 }
             }
 
-            return string.Format("出現間隔：{0}\n討伐日時：{1}\n手配開始：{2}", info.RepopInterval, money, time);
+            return string.Format("出現間隔：{0}\n討伐日時：{1}\n手配開始：{2}", info.RepopInterval, killDateTime, time);
         }
 
         /// <summary>
