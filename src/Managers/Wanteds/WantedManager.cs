@@ -102,7 +102,7 @@ namespace Norsario.Managers.Wanteds
         /// </summary>
         public void ClearNormal()
         {
-            InfoManager<List<WantedInfo>> manager = new InfoManager<List<WantedInfo>>(Path.Combine(Application.StartupPath, "Database/Wanted/賞金首.xml"));
+            InfoManager<List<WantedInfo>> manager = new InfoManager<List<WantedInfo>>(Path.Combine(WantedInfoDirectoryPath, "賞金首.xml"));
             manager.Load();
 
             foreach (WantedInfo info in manager.Info)
@@ -120,7 +120,7 @@ namespace Norsario.Managers.Wanteds
         /// </summary>
         public void ClearDaily()
         {
-            WantedInfoManager manager = new WantedInfoManager(Path.Combine(Application.StartupPath,  "Database/Wanted/Daily"));
+            WantedInfoManager manager = new WantedInfoManager(Path.Combine(WantedInfoDirectoryPath, "Daily"));
             manager.Load();
 
             foreach (WantedInfo info in manager.Info)
@@ -138,7 +138,7 @@ namespace Norsario.Managers.Wanteds
         /// </summary>
         public void ClearEvent()
         {
-            WantedInfoManager manager = new WantedInfoManager(Path.Combine(Application.StartupPath, "Database/Wanted/Events"));
+            WantedInfoManager manager = new WantedInfoManager(Path.Combine(WantedInfoDirectoryPath, "Events"));
             manager.Load();
 
             foreach (WantedInfo info in manager.Info)
