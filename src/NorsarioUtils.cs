@@ -19,8 +19,8 @@ namespace Norsario
         {
             string value = (values == null || values.Length < 1 || index < 0 || index >= values.Length || values[index] == null) ? string.Empty : values[index];
 
-            value = value.Replace("&amp;", "&");
             value = value.Replace("&quot;", "\"");
+            value = value.Replace("&amp;", "&");
 
             return value;
         }

@@ -95,7 +95,7 @@ namespace Norsario.Tests
             StorePage("Tools/Wanted", "**賞金首 通常の賞金首\n|ID|称号|名前|賞金|宝1|宝2|宝3|宝4|宝5|生息地|ランク|出現間隔|日|月|火|水|木|金|土|開始|終了|h\n"
                 + "|1|暴走|ガルシア|3000|ネジ|ネジ|装甲板|||荒野|B|3600|" + Days + "廃墟||7200|false|false|false|false|false|false|true|2026/01/01 00:00:00|2026/12/31 23:59:59|\n");
             StorePage("Tools/Wanted/Events", "**冬祭り\n|E1|雪|スノーマン|100|雪玉|||||雪原|A|600|" + Days + "\n");
-            StorePage("Tools/Wanted/Daily", "**日替わり\n|D1|犬|デイリー犬|50|骨|||||町||1800|" + Days + "\n");
+            StorePage("Tools/Wanted/Daily", "**日替わり\n|D1|\"R&B\" &quot;|デイリー犬|50|骨|||||町||1800|" + Days + "\n");
             var reports = new List<string>();
 
             using (var form = new Form())
@@ -129,6 +129,7 @@ namespace Norsario.Tests
             Assert.Equal("廃墟|7200|False|True|2026/12/31 23:59:59", string.Join("|", second.HabitatName, second.RepopInterval, second.Period.Sunday, second.Period.Saturday, second.Period.EndDateTime));
             Assert.Equal("Events", Saved("Events/冬祭り.xml").Single().Kind);
             Assert.Equal("Daily", Saved("Daily/日替わり.xml").Single().Kind);
+            Assert.Equal("\"R&B\" &quot;", Saved("Daily/日替わり.xml").Single().Title);
             Assert.Equal(new[] { "1", "D1", "E1" }, manager.Wanted.GetWantedInfos(DateTime.Now).Select(m => m.ID).OrderBy(m => m));
         }
 
