@@ -43,7 +43,7 @@ namespace Norsario.Threading
     /// </summary>
     public virtual void Clear()
     {
-      Errors = null;
+      Errors = new List<System.Exception>();
       Count = 1;
     }
   }
