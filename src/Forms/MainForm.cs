@@ -335,14 +335,18 @@ namespace Norsario.Forms
             base.OnFormClosing(e);
         }
 
-        public new void Dispose()
+        protected override void Dispose(bool disposing)
         {
-            if (this.MultiThreadManager != null)
+            if (disposing && (this.MultiThreadManager != null))
             {
                 this.MultiThreadManager.Dispose();
             }
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
 
-            base.Dispose();
+            base.Dispose(disposing);
         }
 
         private void UpdateWantedInfos()

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using Norsario.Forms;
 using Norsario.Infos;
@@ -142,9 +143,11 @@ namespace Norsario.Tests
             manager.Setting.Wanted.UpdateInterval = 60000;
             manager.SaveSetting();
 
+            MultiThreadExecuteManager threads;
             using (var main = new MainForm())
             {
                 main.Show();
+                threads = (MultiThreadExecuteManager)typeof(MainForm).GetProperty("MultiThreadManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 var label = Find<StatusStrip>(main, "statusStrip").Items[0];
                 var grid = Find<DataGridView>(main, "wantedGridView");
                 Assert.Equal(0, grid.Rows.Count);
@@ -163,6 +166,9 @@ namespace Norsario.Tests
                 Pump(1000);
                 main.Close();
             }
+
+            // 閉じたフォームの破棄で、取得スレッドの管理も破棄される
+            Assert.Null(typeof(MultiThreadExecuteManager).GetProperty("Thread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(threads));
         }
 
         [Fact]
