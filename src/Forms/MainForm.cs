@@ -42,8 +42,8 @@ namespace Norsario.Forms
             FormClosing += (sender, e) =>
             {
                 this.WantedGrid.StopTimer();
-                this.Manager.Setting.MainWindow.WindowLocation = this.DesktopLocation;
-                this.Manager.Setting.MainWindow.WindowSize = this.Size;
+                this.Manager.Setting.MainWindow.WindowLocation = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Location : this.DesktopLocation;
+                this.Manager.Setting.MainWindow.WindowSize = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Size : this.Size;
                 this.Manager.SaveSetting();
             };
 
