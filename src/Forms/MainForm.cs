@@ -42,8 +42,9 @@ namespace Norsario.Forms
             FormClosing += (sender, e) =>
             {
                 this.WantedGrid.StopTimer();
-                this.Manager.Setting.MainWindow.WindowLocation = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Location : this.DesktopLocation;
-                this.Manager.Setting.MainWindow.WindowSize = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds.Size : this.Size;
+                var bounds = this.WindowState == FormWindowState.Minimized ? this.RestoreBounds : this.DesktopBounds;
+                this.Manager.Setting.MainWindow.WindowLocation = bounds.Location;
+                this.Manager.Setting.MainWindow.WindowSize = bounds.Size;
                 this.Manager.SaveSetting();
             };
 
