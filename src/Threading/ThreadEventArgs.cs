@@ -35,7 +35,6 @@ namespace Norsario.Threading
       : base(cancel)
     {
       Clear();
-      Errors = new List<System.Exception>();
     }
 
     /// <summary>
